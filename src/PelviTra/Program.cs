@@ -33,7 +33,7 @@ class Program
             {
                 return (-1);
             }
-            string sExtOut = sOutFileName.Substring(nPos + 1);
+            string sExtOut = sOutFileName.Substring(nPos + 1).ToLower();
 
             int nInPos = sInFileName.LastIndexOf('.');
             if (nInPos == -1)
@@ -57,6 +57,10 @@ class Program
                     {
                         // 2. 保存文件
                         pr.Save(sOutFileName.ToString(), Aspose.Slides.Export.SaveFormat.Pptx);
+                    }
+                    else
+                    {
+                        return (-6);
                     }
                     
                 }

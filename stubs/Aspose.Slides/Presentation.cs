@@ -26,11 +26,7 @@ namespace Aspose.Slides
             try
             {
                 string[] args = { "-env:UserInstallation=file://" + dir, "--headless", "--convert-to", ext, "--outdir", dir, path };
-                using (Process p = Process.Start(new ProcessStartInfo("soffice", args) { RedirectStandardOutput = true }))
-                {
-                    p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                }
+                Process.Start("soffice", args).WaitForExit();
                 // soffice exits 0 even when it writes nothing
                 File.Move(Path.Combine(dir, Path.GetFileNameWithoutExtension(path) + "." + ext), fname, true);
             }

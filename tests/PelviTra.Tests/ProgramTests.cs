@@ -12,7 +12,7 @@ public class ProgramTests
     public void ConvertsPptxToPptAndBack()
     {
         string dir = Directory.CreateTempSubdirectory().FullName;
-        string ppt = Path.Combine(dir, "deck.ppt"), pptx = Path.Combine(dir, "deck.pptx");
+        string ppt = Path.Combine(dir, "deck.PPT"), pptx = Path.Combine(dir, "deck.pptx");
         Assert.Equal(0, Run("0", "deck.pptx", ppt));
         Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(ppt)[..4]);
         Assert.Equal(0, Run("0", ppt, pptx));
@@ -28,6 +28,7 @@ public class ProgramTests
         Assert.Equal(-1, Run("0", "deck.pptx", "out"));
         Assert.Equal(-2, Run("0", "deck", "out.ppt"));
         Assert.Equal(-6, Run("0", "deck.txt", "out.ppt"));
+        Assert.Equal(-6, Run("0", "deck.pptx", "out.pdf"));
         Assert.Equal(-5, Run("0", "text.pptx", "out.ppt"));
     }
 }
