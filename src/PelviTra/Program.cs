@@ -47,16 +47,16 @@ class Program
                 try
                 {
                     // 1. 加载pptx文件到Presentation类的实例
-                    Aspose.Slides.Presentation pr = new Aspose.Slides.Presentation(sInFileName.ToString());
+                    Aspose.Slides.Presentation pr = new Aspose.Slides.Presentation(sInFileName);
                     if(sExtOut=="ppt")
                     {
                         // 2. 保存文件
-                        pr.Save(sOutFileName.ToString(), Aspose.Slides.Export.SaveFormat.Ppt);
+                        pr.Save(sOutFileName, Aspose.Slides.Export.SaveFormat.Ppt);
                     }
                     else if(sExtOut=="pptx")
                     {
                         // 2. 保存文件
-                        pr.Save(sOutFileName.ToString(), Aspose.Slides.Export.SaveFormat.Pptx);
+                        pr.Save(sOutFileName, Aspose.Slides.Export.SaveFormat.Pptx);
                     }
                     else
                     {
