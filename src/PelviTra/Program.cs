@@ -19,8 +19,7 @@ class Program
                 return (1);
             }
 
-            string sX = args[0];
-            int nX = int.Parse(sX);
+            int nX = int.Parse(args[0]);
 
             string infile = args[1];
             string outfile = args[2];
