@@ -26,7 +26,7 @@ namespace Aspose.Slides
             try
             {
                 string[] args = { "-env:UserInstallation=file://" + dir, "--headless", "--convert-to", ext, "--outdir", dir, path };
-                Process.Start("soffice", args).WaitForExit();
+                using (Process p = Process.Start("soffice", args)) p.WaitForExit();
                 // soffice exits 0 even when it writes nothing
                 File.Move(Path.Combine(dir, Path.GetFileNameWithoutExtension(path) + "." + ext), fname, true);
             }
